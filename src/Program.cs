@@ -21,7 +21,7 @@ namespace ZKBak
         [STAThread]
         static void Main()
         {
-            string str = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+            string str = Application.ExecutablePath;
 
             // Opens the configuration that belongs to this executable's path. GetSetDBFileName
             // depends on it being set here before the form runs.
