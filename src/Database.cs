@@ -87,12 +87,13 @@ namespace ZKBak
             strMachineName = string.Empty;
             strUnit = string.Empty;
             iBigGood = 0;
+            OleDbDataReader dr = null;
             try
             {
                 string strSql
                     = string.Format("select * from MachineInfo where MachineNO={0}", iMachineNO);
                 OleDbCommand cmd = new OleDbCommand(strSql, Database.conn);
-                OleDbDataReader dr = cmd.ExecuteReader();
+                dr = cmd.ExecuteReader();
                 // Only the first matching row is read. No match returns false with the out values
                 // left empty.
                 if (dr.Read())
@@ -100,8 +101,8 @@ namespace ZKBak
                     
                     strMachineName = dr["MachineName"].ToString();
                     strUnit = dr["unit"].ToString();
-                    // An empty or non-numeric BigGood throws here. The catch then returns false,
-                    // even though the name and unit are already filled in.
+                    // An empty or non-numeric BigGood throws here. The catch then closes the reader
+                    // and returns false, even though the name and unit are already filled in.
                     iBigGood = int.Parse(dr["BigGood"].ToString());
 
                     dr.Close();
@@ -117,6 +118,10 @@ namespace ZKBak
             }
             catch (Exception err)
             {
+                if (dr != null)
+                {
+                    dr.Close();
+                }
                 MessageBox.Show(err.ToString());
                 return false;
             }
