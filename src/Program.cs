@@ -21,11 +21,9 @@ namespace ZKBak
         [STAThread]
         static void Main()
         {
-            string str = Application.ExecutablePath;
-
             // Opens the configuration that belongs to this executable's path. GetSetDBFileName
             // depends on it being set here before the form runs.
-            config = ConfigurationManager.OpenExeConfiguration(str);
+            config = ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath);
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
