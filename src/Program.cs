@@ -38,7 +38,7 @@ namespace ZKBak
         {
             if (config.AppSettings.Settings[Key_DBFileName] != null)
             {
-                return config.AppSettings.Settings[Key_DBFileName].Value.ToString();
+                return config.AppSettings.Settings[Key_DBFileName].Value;
             }
             return "";
         }
